@@ -74,8 +74,8 @@ namespace IULBMessenger
 
             // Add 7 items to ListBox
             ListBoxItem item = null;
-            // The bound of 7 must match the length of initData; i picks each item's data row.
-            for (int i = 0; i < 7; i++)
+            // i picks each item's data row.
+            for (int i = 0; i < initData.Length; i++)
             {
                 item = new ListBoxItem("Item " + i.ToString());
                 item.Content = CreateItemContent(item, i, false);
